@@ -203,7 +203,7 @@ namespace Galdelin.Dao.DaoEssences
             command_.Parameters.Clear();
         }
 
-        public int postUpdate(object param, bool debugSql = false)
+        public int postUpdate(object param = null, bool debugSql = false)
         {
             try
             {
@@ -219,7 +219,7 @@ namespace Galdelin.Dao.DaoEssences
             }
         }
 
-        public object postSelect(object param, bool debugSql = false)
+        public object postSelect(object param = null, bool debugSql = false)
         {
             try
             {

@@ -120,6 +120,11 @@ namespace PostCardGaldelin.Global
         public static Color SENDER_RECTABGLE_COLOR = Color.LightBlue;
 
         /// <summary>
+        /// レイアウトの向き：横（縦は "V"）
+        /// </summary>
+        public static readonly string LAYOUT_VECTOR__HORIZONTAL = "H";
+
+        /// <summary>
         /// Appended to each receiver label so receiver and sender fields with the same base label
         /// can be told apart in one list.
         /// </summary>

@@ -1,4 +1,3 @@
-using Galdelin.Dao.Common;
 using Galdelin.Dao.DaoEssences;
 using System;
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Galdelin.Dao.Model;
 
 using PostCardGaldelin.DataClient.Model;
-using Galdelin.Framework.OrtherUtil;
 using Galdelin.Framework.Utils;
 
 namespace PostCardGaldelin.DataClient.DAO {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Galdelin.Framework.Utils;
-using Galdelin.Framework.DataClient.Dao;
 using PostCardGaldelin.DataClient.Model;
 using System.Text;
 

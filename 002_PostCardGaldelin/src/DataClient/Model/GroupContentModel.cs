@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Galdelin.Framework.DataClient.Model;
 using Galdelin.Framework.Utils;
-using Galdelin.Framework.OrtherUtil;
 using PostCardGaldelin.DataClient.DAO;
 
 namespace PostCardGaldelin.DataClient.Model {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Galdelin.Framework.DataClient.Model;
 using Galdelin.Framework.Utils;
-using Galdelin.Framework.OrtherUtil;
 using System.Drawing;
 
 using PostCardGaldelin.DataClient.DAO;

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using Galdelin.Framework.App;
 using Galdelin.Framework.DataClient;
-using Galdelin.Framework.DataClient.DAO;
 using Galdelin.Framework.DataClient.Model;
 using Galdelin.Framework.Thread;
 using Galdelin.Framework.Utils;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Galdelin.Framework.Ui;
 using Galdelin.Framework.DataClient.Model;
 
 using PostCardGaldelin.Global;
@@ -9,7 +8,6 @@ using PostCardGaldelin.DataClient.Model;
 
 using Galdelin.Framework.Utils;
 using PostCardGaldelin.DataClient.DAO;
-using PostCardGaldelin.DataClient.Bean;
 
 namespace PostCardGaldelin.Ui.RowPanel
 {
@@ -262,9 +260,8 @@ namespace PostCardGaldelin.Ui.RowPanel
             //モデルのIDはそのまま
             model.Id = ValueUtil.tryGetString((Model as PersonContentModel).Id, "");
 
-            // Checked.ToString() gives "True" or "False" in mixed case. Elsewhere the code writes
-            // Enable as bool.TrueString.ToUpper(), which is "TRUE".
-            model.Enable = ValueUtil.tryGetString(checkBoxEnable.Checked.ToString(), "TRUE");
+            // Stored as the text "TRUE" or "FALSE", the form every query and display compares.
+            model.Enable = checkBoxEnable.Checked.ToString().ToUpper();
             
             // whoIs is left unchanged when nothing is selected.
             if (comboBoxWhoIs.SelectedItem != null)

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Galdelin.Framework.Utils;
-using Galdelin.Framework.Utils.Attacher;
 
 namespace PostCardGaldelin.Utils.WinControlAttacher
 {

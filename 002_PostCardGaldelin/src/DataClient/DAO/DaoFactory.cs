@@ -1,0 +1,58 @@
+using System;
+
+namespace PostCardGaldelin.DataClient.DAO
+{
+    /// <summary>
+    /// DAOを生成するファクトリー。１つのファクトリーが１つの接続（DaoEssenceAdapter）を持ちます。
+    /// </summary>
+    public class DaoFactory : IDisposable
+    {
+        /// <summary>
+        /// このファクトリーの作るDAOが共有する接続
+        /// </summary>
+        private DaoEssenceAdapter essence_ = new DaoEssenceAdapter();
+
+        /// <summary>
+        /// クラス名（GlobalSettingsの文字列）からDAOを生成し、接続を渡して返す
+        /// </summary>
+        public IDao getDao<T>(string className) where T : IDaoContentModel
+        {
+            IDao dao = (IDao)Activator.CreateInstance(GetType().Assembly.GetType(className, true));
+            dao.setDaoHelper(essence_);
+            return dao;
+        }
+
+        /// <summary>
+        /// 接続を開いてトランザクションを開始する
+        /// </summary>
+        public void beginTransaction()
+        {
+            essence_.openConnection();
+            essence_.beginTransaction();
+        }
+
+        /// <summary>
+        /// トランザクションをコミットする
+        /// </summary>
+        public void commitTransaction()
+        {
+            essence_.commit();
+        }
+
+        /// <summary>
+        /// トランザクションをロールバックする
+        /// </summary>
+        public void rollbackTransaction()
+        {
+            essence_.rollback();
+        }
+
+        /// <summary>
+        /// 接続を閉じる（DAOのDisposeはロールバックするので呼ばない）
+        /// </summary>
+        public void Dispose()
+        {
+            essence_.closeConnection();
+        }
+    }
+}

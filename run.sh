@@ -32,6 +32,8 @@ start)
     lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E && lpadmin -d PDF; }
     cd 002_PostCardGaldelin
     [ -f DB/POSTCARD_GALDELIN.DB ] || sqlite3 DB/POSTCARD_GALDELIN.DB < DB/schema.sql
+    # 入力メソッドのない X では Mono の XIM がキー入力で落ちるので使わない
+    export MONO_WINFORMS_XIM_STYLE=disabled
     exec mono bin/Debug/net48/PostCardGaldelin.exe
     ;;
 *)

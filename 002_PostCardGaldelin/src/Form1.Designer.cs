@@ -47,27 +47,24 @@ namespace PostCardGaldelin
             this.flowLayoutPanelMenu.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowLayoutPanelMenu.Location = new System.Drawing.Point(0, 0);
             this.flowLayoutPanelMenu.Name = "flowLayoutPanelMenu";
-            this.flowLayoutPanelMenu.Size = new System.Drawing.Size(220, 680);
+            this.flowLayoutPanelMenu.Size = new System.Drawing.Size(130, 680);
             this.flowLayoutPanelMenu.TabIndex = 0;
             // 
             // designedLabelPerson
             // 
             this.designedLabelPerson.Name = "designedLabelPerson";
-            this.designedLabelPerson.Size = new System.Drawing.Size(210, 40);
             this.designedLabelPerson.TabIndex = 0;
             this.designedLabelPerson.TextValue = "宛先";
             // 
             // designedLabelGroup
             // 
             this.designedLabelGroup.Name = "designedLabelGroup";
-            this.designedLabelGroup.Size = new System.Drawing.Size(210, 40);
             this.designedLabelGroup.TabIndex = 1;
             this.designedLabelGroup.TextValue = "グループ";
             // 
             // designedLabelAddress
             // 
             this.designedLabelAddress.Name = "designedLabelAddress";
-            this.designedLabelAddress.Size = new System.Drawing.Size(210, 40);
             this.designedLabelAddress.TabIndex = 2;
             this.designedLabelAddress.TextValue = "住所録";
             // 
@@ -75,7 +72,6 @@ namespace PostCardGaldelin
             // 
             this.designedLabelIllust.BackColorType = PostCardGaldelin.Ui.New.DesignedLabel.BackColorTypes.YellowGreen;
             this.designedLabelIllust.Name = "designedLabelIllust";
-            this.designedLabelIllust.Size = new System.Drawing.Size(210, 40);
             this.designedLabelIllust.TabIndex = 3;
             this.designedLabelIllust.TextValue = "イラスト";
             // 
@@ -83,22 +79,20 @@ namespace PostCardGaldelin
             // 
             this.designedLabelReseiverLayout.BackColorType = PostCardGaldelin.Ui.New.DesignedLabel.BackColorTypes.YellowGreen;
             this.designedLabelReseiverLayout.Name = "designedLabelReseiverLayout";
-            this.designedLabelReseiverLayout.Size = new System.Drawing.Size(210, 40);
             this.designedLabelReseiverLayout.TabIndex = 4;
-            this.designedLabelReseiverLayout.TextValue = "宛名レイアウト";
+            this.designedLabelReseiverLayout.TextValue = "宛名ﾚｲｱｳﾄ";
             // 
             // designedLabelMapping
             // 
             this.designedLabelMapping.BackColorType = PostCardGaldelin.Ui.New.DesignedLabel.BackColorTypes.Orange;
             this.designedLabelMapping.Name = "designedLabelMapping";
-            this.designedLabelMapping.Size = new System.Drawing.Size(210, 40);
             this.designedLabelMapping.TabIndex = 5;
             this.designedLabelMapping.TextValue = "宛名印刷";
             // 
             // panelContent
             // 
             this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelContent.Location = new System.Drawing.Point(220, 0);
+            this.panelContent.Location = new System.Drawing.Point(130, 0);
             this.panelContent.Name = "panelContent";
             this.panelContent.Size = new System.Drawing.Size(1020, 680);
             this.panelContent.TabIndex = 1;
@@ -107,7 +101,7 @@ namespace PostCardGaldelin
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1240, 680);
+            this.ClientSize = new System.Drawing.Size(1150, 680);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.flowLayoutPanelMenu);
             this.Name = "Form1";

@@ -60,7 +60,6 @@ namespace PostCardGaldelin.Ui.RowPanel
             this.buttonUpdate.Size = new System.Drawing.Size(50, 22);
             this.buttonUpdate.TabIndex = 2;
             this.buttonUpdate.UseVisualStyleBackColor = true;
-            this.buttonUpdate.Visible = false;
             this.buttonUpdate.Click += new System.EventHandler(this.buttonUpdate_Click);
             // 
             // labelInfo

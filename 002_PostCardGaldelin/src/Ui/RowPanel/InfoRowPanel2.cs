@@ -111,7 +111,6 @@ namespace PostCardGaldelin.Ui.RowPanel
             foreach (Control c in editPanel_.Controls) height = Math.Max(height, c.Bottom);
             editPanel_.SetBounds(0, infoSize_.Height, infoSize_.Width, height + 6);
             editPanel_.Visible = true;
-            buttonUpdate.Visible = true;
             this.Size = new Size(infoSize_.Width, infoSize_.Height + editPanel_.Height);
         }
 
@@ -125,7 +124,6 @@ namespace PostCardGaldelin.Ui.RowPanel
         private void closeEditPanel()
         {
             if (editPanel_ != null) editPanel_.Visible = false;
-            buttonUpdate.Visible = false;
             this.Size = infoSize_;
         }
     }

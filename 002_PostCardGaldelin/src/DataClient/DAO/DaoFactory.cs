@@ -13,10 +13,11 @@ namespace PostCardGaldelin.DataClient.DAO
         private DaoEssenceAdapter essence_ = new DaoEssenceAdapter();
 
         /// <summary>
-        /// クラス名（GlobalSettingsの文字列）からDAOを生成し、接続を渡して返す
+        /// クラス名（GlobalSettingsの文字列）からDAOを生成し、開いた接続を渡して返す
         /// </summary>
         public IDao getDao<T>(string className) where T : IDaoContentModel
         {
+            essence_.openConnection();
             IDao dao = (IDao)Activator.CreateInstance(GetType().Assembly.GetType(className, true));
             dao.setDaoHelper(essence_);
             return dao;

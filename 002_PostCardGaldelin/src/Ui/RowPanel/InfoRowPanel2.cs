@@ -107,11 +107,16 @@ namespace PostCardGaldelin.Ui.RowPanel
             // 画面からModelを渡してもらってから開く
             if (SettingModelToEditPanelEvent != null) SettingModelToEditPanelEvent(this, EventArgs.Empty);
 
-            int height = 0;
-            foreach (Control c in editPanel_.Controls) height = Math.Max(height, c.Bottom);
-            editPanel_.SetBounds(0, infoSize_.Height, infoSize_.Width, height + 6);
+            // 編集パネルの中身が収まる大きさで、情報の下に開く
+            int width = infoSize_.Width, height = 0;
+            foreach (Control c in editPanel_.Controls)
+            {
+                width = Math.Max(width, c.Right + 6);
+                height = Math.Max(height, c.Bottom + 6);
+            }
+            editPanel_.SetBounds(0, infoSize_.Height, width, height);
             editPanel_.Visible = true;
-            this.Size = new Size(infoSize_.Width, infoSize_.Height + editPanel_.Height);
+            this.Size = new Size(width, infoSize_.Height + height);
         }
 
         private void buttonUpdate_Click(object sender, EventArgs ev)

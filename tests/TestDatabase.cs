@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// 同梱のスキーマから作った新しいデータベースを作業フォルダ（DB/POSTCARD_GALDELIN.DB）に置く
+    /// </summary>
+    public class TestDatabase : IDisposable
+    {
+        private readonly string before_ = Environment.CurrentDirectory;
+        private readonly string folder_ = Path.Combine(Path.GetTempPath(), "postcard" + Guid.NewGuid().ToString("N"));
+
+        public TestDatabase()
+        {
+            Directory.CreateDirectory(Path.Combine(folder_, "DB"));
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql");
+            var info = new ProcessStartInfo("sqlite3", "DB/POSTCARD_GALDELIN.DB")
+            {
+                WorkingDirectory = folder_,
+                RedirectStandardInput = true,
+                UseShellExecute = false,
+            };
+            using (Process sqlite = Process.Start(info))
+            {
+                sqlite.StandardInput.Write(File.ReadAllText(schema));
+                sqlite.StandardInput.Close();
+                sqlite.WaitForExit();
+                Assert.Equal(0, sqlite.ExitCode);
+            }
+            Environment.CurrentDirectory = folder_;
+        }
+
+        /// <summary>
+        /// 画面のメッセージを処理しながら、条件が成り立つまで待つ
+        /// </summary>
+        public static void waitFor(Func<bool> condition)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < limit, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = before_;
+            Directory.Delete(folder_, true);
+        }
+    }
+}

@@ -20,38 +20,6 @@ namespace Tests
             database_.Dispose();
         }
 
-        /// <summary>画面の insert と同じく、最大ID + 1 で追加してコミットする</summary>
-        private static string insertGroup(string name)
-        {
-            using (DaoFactory factory = new DaoFactory())
-            {
-                factory.beginTransaction();
-                GroupDao dao = factory.getDao<GroupContentModel>(GlobalSettings.groupDao_) as GroupDao;
-                var model = new GroupContentModel { group = name };
-                model.Id = (dao.selectLatestId() + 1).ToString();
-                dao.inModel = model;
-                dao.insertSimple(null);
-                factory.commitTransaction();
-                return model.Id;
-            }
-        }
-
-        private static string insertPerson(PersonContentModel model)
-        {
-            // 編集パネル（uiToModel）は住所３をいつも設定する
-            model.address3 = "";
-            using (DaoFactory factory = new DaoFactory())
-            {
-                factory.beginTransaction();
-                PersonDao dao = factory.getDao<PersonContentModel>(GlobalSettings.personDao_) as PersonDao;
-                model.Id = (dao.selectLatestId() + 1).ToString();
-                dao.inModel = model;
-                dao.insertSimple(null);
-                factory.commitTransaction();
-                return model.Id;
-            }
-        }
-
         private static List<PersonContentModel> selectPeople(string whoIs, string enable)
         {
             using (DaoFactory factory = new DaoFactory())
@@ -78,8 +46,8 @@ namespace Tests
         [Fact]
         public void groupsGetTheNextIdAndCanBeRenamedAndDisabled()
         {
-            Assert.Equal("1", insertGroup("家族"));
-            Assert.Equal("2", insertGroup("会社"));
+            Assert.Equal("1", TestDatabase.insertGroup("家族"));
+            Assert.Equal("2", TestDatabase.insertGroup("会社"));
 
             using (DaoFactory factory = new DaoFactory())
             {
@@ -128,15 +96,15 @@ namespace Tests
         [Fact]
         public void peopleAreListedWithGroupAndSenderAndFilteredByWhoAndEnable()
         {
-            string groupId = insertGroup("友人");
+            string groupId = TestDatabase.insertGroup("友人");
             var me = new PersonContentModel(PersonContentModel.PersonTypes.Reseiver) { whoIs = "ME", name1 = "差出", name2 = "太郎", postalPre = "100", postalPost = "0001", address1 = "東京都", tel = "03-1234" };
-            string meId = insertPerson(me);
+            string meId = TestDatabase.insertPerson(me);
             var other = new PersonContentModel(PersonContentModel.PersonTypes.Reseiver) { whoIs = "OTHER", groupId = groupId, name1 = "宛先", namePost1 = "SAMA", postalPre = "530", postalPost = "0001", address1 = "大阪府" };
             other.Sender.Id = meId;
-            string otherId = insertPerson(other);
+            string otherId = TestDatabase.insertPerson(other);
             var disabled = new PersonContentModel(PersonContentModel.PersonTypes.Reseiver) { whoIs = "OTHER", name1 = "無効" };
             disabled.Enable = "FALSE";
-            insertPerson(disabled);
+            TestDatabase.insertPerson(disabled);
 
             Assert.Equal("差出", Assert.Single(selectPeople("ME", "TRUE")).name1);
             PersonContentModel found = Assert.Single(selectPeople("OTHER", "TRUE"));
@@ -167,7 +135,7 @@ namespace Tests
         public void personLayoutIsStoredAlone()
         {
             var other = new PersonContentModel(PersonContentModel.PersonTypes.Reseiver) { whoIs = "OTHER", name1 = "宛先" };
-            string id = insertPerson(other);
+            string id = TestDatabase.insertPerson(other);
             Assert.Equal("0", selectPeople("OTHER", "TRUE")[0].layoutId);
 
             using (DaoFactory factory = new DaoFactory())

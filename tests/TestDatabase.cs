@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using PostCardGaldelin.DataClient.DAO;
+using PostCardGaldelin.DataClient.Model;
+using PostCardGaldelin.Global;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,6 +37,38 @@ namespace Tests
                 Assert.Equal(0, sqlite.ExitCode);
             }
             Environment.CurrentDirectory = folder_;
+        }
+
+        /// <summary>画面の insert と同じく、最大ID + 1 で追加してコミットする</summary>
+        public static string insertGroup(string name)
+        {
+            using (DaoFactory factory = new DaoFactory())
+            {
+                factory.beginTransaction();
+                GroupDao dao = factory.getDao<GroupContentModel>(GlobalSettings.groupDao_) as GroupDao;
+                var model = new GroupContentModel { group = name };
+                model.Id = (dao.selectLatestId() + 1).ToString();
+                dao.inModel = model;
+                dao.insertSimple(null);
+                factory.commitTransaction();
+                return model.Id;
+            }
+        }
+
+        public static string insertPerson(PersonContentModel model)
+        {
+            // 編集パネル（uiToModel）は住所３をいつも設定する
+            model.address3 = "";
+            using (DaoFactory factory = new DaoFactory())
+            {
+                factory.beginTransaction();
+                PersonDao dao = factory.getDao<PersonContentModel>(GlobalSettings.personDao_) as PersonDao;
+                model.Id = (dao.selectLatestId() + 1).ToString();
+                dao.inModel = model;
+                dao.insertSimple(null);
+                factory.commitTransaction();
+                return model.Id;
+            }
         }
 
         /// <summary>

@@ -75,6 +75,20 @@ namespace Tests
             field<TextBox>(field<SearchPanel>(screen, "searchPanel1"), "textBoxText3").Text = "宛";
             Assert.Equal(new[] { false, true, true }, rows.Controls.Cast<Control>().Select(c => c.Visible));
 
+            // リフレッシュは既存の行のモデルを読み直す
+            using (DaoFactory factory = new DaoFactory())
+            {
+                PersonDao dao = factory.getDao<PersonContentModel>(GlobalSettings.personDao_) as PersonDao;
+                var renamed = person("ME", "改名");
+                renamed.Id = meId;
+                renamed.groupId = groupId;
+                renamed.address3 = "";
+                dao.inModel = renamed;
+                dao.updateSimple(null);
+            }
+            call(screen, "refreshRowPanelInfos", screen, EventArgs.Empty);
+            Assert.Contains("改名", meRow.Info);
+
             // 編集パネルを開くと行のモデルが渡り、入力はコピーにマージされる
             var otherRow = (InfoRowPanel2)rows.Controls[1];
             call(otherRow, "buttonEdit_Click", otherRow, EventArgs.Empty);
@@ -189,6 +203,9 @@ namespace Tests
             Assert.Equal(11, panel.LayoutItems.Count);
             Assert.Equal("2", field<ComboBox>(panel, "comboBoxLayout").SelectedValue);
             Assert.NotNull(field<PictureBox>(panel, "pictureBoxLayout").Image);
+            // 開くたびに読み直しても、先頭の空欄は「未選択」(-1) のまま
+            call(panel, "comboBoxLayout_DropDown", panel, EventArgs.Empty);
+            Assert.Equal("-1", ((KeyValuePair<string, string>)field<ComboBox>(panel, "comboBoxLayout").Items[0]).Key);
 
             using (var page = new Bitmap(400, 600))
             using (Graphics graphics = Graphics.FromImage(page))

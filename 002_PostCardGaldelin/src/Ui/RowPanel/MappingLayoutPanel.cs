@@ -222,9 +222,9 @@ namespace PostCardGaldelin.Ui.RowPanel
         private void callback_Layout(object output)
         {
             List<IllustLayoutContentModel> resultModel = output as List<IllustLayoutContentModel>;
-            // A blank layout is placed at index 0, so the first entry of the combo has no real
-            // layout.
-            resultModel.Insert(0, new IllustLayoutContentModel());
+            // A blank layout with Id "-1", as in the first load, is placed at index 0, so the
+            // first entry of the combo has no real layout and printing it is refused.
+            resultModel.Insert(0, new IllustLayoutContentModel() { Id = "-1" });
             this.LayoutItems = resultModel;
         }
 

@@ -177,6 +177,10 @@ namespace Tests
             call(screen, "onLabelClicked", name1, EventArgs.Empty);
             var model = (MsgItemContentModel)paper.msgItems[GlobalSettings.RESEIVER_NAME1.Key].model;
             Assert.Same(model, Assert.Single(panel.Models));
+            var sizeCombo = field<ComboBox>(panel, "comboBoxSize");
+            Assert.Equal("12", sizeCombo.SelectedValue);
+            sizeCombo.SelectedValue = "20";
+            Assert.Equal("20", model.size);
             call(screen, "onLabelDoubleClicked", name1, EventArgs.Empty);
             Assert.Equal("FALSE", model.Enable);
             call(screen, "onLabelDoubleClicked", name1, EventArgs.Empty);

@@ -59,16 +59,7 @@ namespace PostCardGaldelin.Ui.RowPanel
                 try
                 {
                     comboBoxFont.SelectedIndex = comboBoxFont.Items.IndexOf(model.fontName);
-                    int index = -1;
-                    for (int i = 0; i < comboBoxSize.Items.Count; i++)
-                    {
-                        if (((KeyValuePair<string, string>)comboBoxSize.Items[i]).Key.Equals(model.size))
-                        {
-                            index = i;
-                            break;
-                        }
-                    }
-                    comboBoxSize.SelectedIndex = index;
+                    comboBoxSize.SelectedValue = model.size;
                     buttonFontColor.BackColor = model.FontColor;
                 }
                 finally

@@ -89,7 +89,7 @@ namespace PostCardGaldelin.Ui.RowPanel
                     comboBoxMultiple.DisplayMember = "Value";
                     comboBoxMultiple.ValueMember = "Key";
                     comboBoxMultiple.DataSource = new List<KeyValuePair<string, string>>(value);
-                    selectKey(comboBoxMultiple, illustModel_ == null ? "1" : illustModel_.multiple);
+                    comboBoxMultiple.SelectedValue = illustModel_ == null ? "1" : illustModel_.multiple;
                 }
                 finally
                 {
@@ -114,7 +114,7 @@ namespace PostCardGaldelin.Ui.RowPanel
                 try
                 {
                     textBoxFilePath.Text = value.filepath;
-                    selectKey(comboBoxMultiple, value.multiple);
+                    comboBoxMultiple.SelectedValue = value.multiple;
                 }
                 finally
                 {
@@ -170,21 +170,5 @@ namespace PostCardGaldelin.Ui.RowPanel
                 OnPropertyEditEnd(this, ev);
         }
 
-        /// <summary>
-        /// キーが一致する項目を選択します。見つからない場合は未選択にします。
-        /// </summary>
-        private void selectKey(ComboBox combo, string key)
-        {
-            int index = -1;
-            for (int i = 0; i < combo.Items.Count; i++)
-            {
-                if (((KeyValuePair<string, string>)combo.Items[i]).Key.Equals(key))
-                {
-                    index = i;
-                    break;
-                }
-            }
-            combo.SelectedIndex = index;
-        }
     }
 }

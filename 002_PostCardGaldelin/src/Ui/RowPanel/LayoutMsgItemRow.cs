@@ -94,7 +94,7 @@ namespace PostCardGaldelin.Ui.RowPanel
                 {
                     textBoxMessage.Text = value.message;
                     comboBoxFont.SelectedIndex = comboBoxFont.Items.IndexOf(value.fontName);
-                    selectKey(comboBoxSize, value.size);
+                    comboBoxSize.SelectedValue = value.size;
                     checkBoxVertical.Checked = value.isMsgDirectVertical;
                     ButtonFontColor = value.FontColor;
                 }
@@ -191,21 +191,5 @@ namespace PostCardGaldelin.Ui.RowPanel
                 OnPropertyEditEnd(this, ev);
         }
 
-        /// <summary>
-        /// キーが一致する項目を選択します。見つからない場合は未選択にします。
-        /// </summary>
-        private void selectKey(ComboBox combo, string key)
-        {
-            int index = -1;
-            for (int i = 0; i < combo.Items.Count; i++)
-            {
-                if (((KeyValuePair<string, string>)combo.Items[i]).Key.Equals(key))
-                {
-                    index = i;
-                    break;
-                }
-            }
-            combo.SelectedIndex = index;
-        }
     }
 }

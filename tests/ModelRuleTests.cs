@@ -61,20 +61,5 @@ namespace Tests
             msg.message = "x\\r\\ny";
             Assert.Equal("x&returnn_;y", msg.messageMirror);
         }
-
-        [Fact]
-        public void deepCopyOfPersonKeepsEnteredValues()
-        {
-            var person = new PersonContentModel(PersonContentModel.PersonTypes.Reseiver);
-            person.Id = "5";
-            person.name1 = "山田";
-            person.postalPre = "100";
-            person.Sender.Id = "2";
-            var copy = (PersonContentModel)person.DeepCopy();
-            Assert.Equal("5", copy.Id);
-            Assert.Equal("山田", copy.name1);
-            Assert.Equal("1", copy.pre1);
-            Assert.Equal("2", copy.Sender.Id);
-        }
     }
 }

@@ -120,16 +120,7 @@ namespace PostCardGaldelin.Ui.RowPanel
             isUiUpdating_ = true;
             try
             {
-                int index = -1;
-                for (int i = 0; i < comboBoxSize.Items.Count; i++)
-                {
-                    if (((KeyValuePair<string, string>)comboBoxSize.Items[i]).Key.Equals(size))
-                    {
-                        index = i;
-                        break;
-                    }
-                }
-                comboBoxSize.SelectedIndex = index;
+                comboBoxSize.SelectedValue = size;
             }
             finally
             {

@@ -26,6 +26,16 @@ namespace Tests
         }
 
         [Fact]
+        public void personCopyGetsItsOwnSender()
+        {
+            var person = new PersonContentModel(PersonContentModel.PersonTypes.Reseiver);
+            person.Sender.Id = "1";
+            var copy = person.DeepCopy() as PersonContentModel;
+            copy.Sender.Id = "";
+            Assert.Equal("1", person.Sender.Id);
+        }
+
+        [Fact]
         public void groupNameIsRequired()
         {
             var group = new GroupContentModel();

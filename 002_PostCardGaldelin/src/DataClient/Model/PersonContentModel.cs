@@ -294,8 +294,8 @@ namespace PostCardGaldelin.DataClient.Model {
          * <summary>継承された関数 同じプロパティを持つインスタンスを生成する</summary>
          */
         public override IContentModel DeepCopy() {
-            // The private constructor is used here so that no new sender is created; Sender is
-            // assigned from this instance below.
+            // The private constructor creates no sender; the sender is copied too (below), so an
+            // edit of the copy's sender leaves this instance's sender as it was.
             PersonContentModel model = new PersonContentModel();
             model.Id = this.Id;
             model.Enable = this.Enable;
@@ -319,7 +319,7 @@ namespace PostCardGaldelin.DataClient.Model {
             model.namePost4 = this.namePost4_;
             model.tel = this.tel_;
             model.memo = this.memo_;
-            model.Sender = this.sender_;
+            model.Sender = this.sender_ == null ? null : this.sender_.DeepCopy() as PersonContentModel;
             return model;
         }
 

@@ -79,6 +79,7 @@ namespace PostCardGaldelin.Ui.Controls
                 {
                     newPaperLayer1.removeIllustItem(laL.IllustModel.Name);
                 }
+                newPaperLayer1.forceRefreshLayoutMethod();
             };
             lg.OnPropertyEditEnd += (sender, ev) =>
             {
@@ -110,6 +111,7 @@ namespace PostCardGaldelin.Ui.Controls
                 {
                     newPaperLayer1.removeMsgItem(laL.MsgModel.Name);
                 }
+                newPaperLayer1.forceRefreshLayoutMethod();
             };
             lg.OnPropertyEditEnd += (sender, ev) =>
             {
@@ -122,6 +124,7 @@ namespace PostCardGaldelin.Ui.Controls
 
         private void buttonPrint_Click(Object sender, EventArgs ev)
         {
+            if (!checkUpdate()) return;
             PrintDialog pd = new PrintDialog();
             pd.Document = printDocument;
             // Removing before adding keeps one handler on the shared printDocument, so repeated

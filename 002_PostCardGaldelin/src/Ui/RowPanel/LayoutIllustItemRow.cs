@@ -14,7 +14,7 @@ namespace PostCardGaldelin.Ui.RowPanel
         /// <summary>
         /// イラストファイル選択ダイアログのフィルタ
         /// </summary>
-        private const string IMAGE_FILTER = "画像ファイル|*.bmp;*.jpg;*.jpeg;*.png;*.gif|すべてのファイル|*.*";
+        private const string IMAGE_FILTER = "画像ファイル|*.bmp;*.jpg;*.jpeg;*.png;*.gif";
 
         /// <summary>
         /// 編集対象のモデル

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using PostCardGaldelin.DataClient.DAO;
 using PostCardGaldelin.DataClient.Model;
@@ -59,6 +60,8 @@ namespace Tests
                 dao.inModel = model;
                 Assert.Equal(1, dao.updateSimple(null));
                 factory.commitTransaction();
+                // コミットの後の Dispose はロールバックするものがなくても接続を閉じる
+                dao.Dispose();
             }
 
             using (DaoFactory factory = new DaoFactory())
@@ -74,7 +77,13 @@ namespace Tests
 
                 dao.inModel = new GroupContentModel();
                 Assert.Equal("家族", Assert.Single(dao.selectSimple(null) as List<GroupContentModel>).group);
+
+                // 絞り込みのパラメータは次の insert に残らない
+                dao.inModel = new GroupContentModel { group = "近所" };
+                dao.inModel.Id = "3";
+                Assert.Equal(1, dao.insertSimple(null));
             }
+            Assert.Equal("近所", TestDatabase.query("select groupname from tblgroup where id = ? and enable = ?", "3", "TRUE").Rows[0][0]);
         }
 
         [Fact]
@@ -197,8 +206,28 @@ namespace Tests
         }
 
         [Fact]
+        public void mappingLayoutsAreInsertedAndUpdated()
+        {
+            using (DaoFactory factory = new DaoFactory())
+            {
+                var dao = (MappingLayoutDao)factory.getDao<MappingLayoutContentModel>(GlobalSettings.mappingLayoutDao_);
+                dao.inModel = new MappingLayoutContentModel { layoutId = "2" };
+                dao.inModel.Id = "1";
+                dao.inModel.Enable = "TRUE";
+                dao.inModel.PersonModel.Id = "5";
+                Assert.Equal(1, dao.insertSimple(null));
+                dao.inModel.layoutId = "4";
+                Assert.Equal(1, dao.updateSimple(null));
+            }
+            DataRow row = TestDatabase.query("select enable, personid, layoutid from tblmappinglayout where id = ?", "1").Rows[0];
+            Assert.Equal(new object[] { "TRUE", 5, 4 }, row.ItemArray);
+        }
+
+        [Fact]
         public void addressLayoutLoadsWithItsItemsAndSavesBack()
         {
+            TestDatabase.query("update tbllayoutitem set itemvertical = ? where layoutid = ? and itemname = ?", "FALSE", "3", GlobalSettings.RESEIVER_NAME2.Key);
+            TestDatabase.query("insert into tbllayoutitem (id, layoutid) values (?, ?)", "900", "99");
             List<IllustLayoutContentModel> layouts = selectLayouts();
             Assert.Equal(10, layouts.Count);
             IllustLayoutContentModel layout = layouts.Single(l => l.Id == "3");
@@ -210,6 +239,8 @@ namespace Tests
             Assert.Equal(114, name1.y);
             Assert.Equal("12", name1.size);
             Assert.Equal("10", layout.MsgItemList.Single(m => m.Name == GlobalSettings.SENDER_TEL.Key).size);
+            Assert.True(name1.isMsgDirectVertical);
+            Assert.False(layout.MsgItemList.Single(m => m.Name == GlobalSettings.RESEIVER_NAME2.Key).isMsgDirectVertical);
 
             name1.x = 250;
             name1.size = "20";
@@ -221,6 +252,9 @@ namespace Tests
                 dao.inModel = new IllustLayoutContentModel { layoutName = "年賀用" };
                 dao.inModel.Id = layout.Id;
                 dao.inModel.MsgItemList.AddRange(layout.MsgItemList);
+                var illust = new IllustItemContentModel { Name = "ILLUST1", x = 40, y = 50 };
+                illust.Id = "900";
+                dao.inModel.IllustItemList.Add(illust);
                 dao.GetType().GetMethod("updateLayoutSimple").Invoke(dao, new object[] { null });
                 factory.commitTransaction();
             }
@@ -232,6 +266,8 @@ namespace Tests
             Assert.Equal("20", savedName1.size);
             Assert.Equal("FALSE", savedName1.Enable);
             Assert.Equal("宛名レイアウト[4]", selectLayouts().Single(l => l.Id == "4").layoutName);
+            Assert.Equal(new object[] { "FALSE", "ILLUST1", "ILLUST", 200, 200, 40, 50 },
+                TestDatabase.query("select enable, itemname, itemtype, width, height, x, y from tbllayoutitem where id = ?", "900").Rows[0].ItemArray);
         }
     }
 }

@@ -48,6 +48,19 @@ namespace Tests
             return screen;
         }
 
+        /// <summary>
+        /// action の間に開いたメッセージボックス（モーダル）を閉じる
+        /// </summary>
+        private static void closingMessageBoxes(Action action)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, ev) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                timer.Start();
+                action();
+            }
+        }
+
         private static PersonContentModel person(string whoIs, string name1)
         {
             return new PersonContentModel(PersonContentModel.PersonTypes.Reseiver) { whoIs = whoIs, name1 = name1, postalPre = "123", postalPost = "4567", address1 = "東京都" };
@@ -106,6 +119,17 @@ namespace Tests
         }
 
         [Fact]
+        public void failedPersonInsertLeavesTheRowToBeInsertedAgain()
+        {
+            TestDatabase.query("create trigger refuse before insert on tblperson begin select raise(abort, 'refused'); end");
+
+            PersonContentModel other = person("OTHER", "宛先");
+            using (var screen = new NewPersonUserControl())
+                closingMessageBoxes(() => call(screen, "insert", other.DeepCopy(), other, null));
+            Assert.Equal("", other.Id);
+        }
+
+        [Fact]
         public void addressDialogHandsTheDoubleClickedAddress()
         {
             using (DaoFactory factory = new DaoFactory())
@@ -142,8 +166,18 @@ namespace Tests
             Assert.Equal(new Size(GlobalSettings.PaperVertical.PAPER_WIDTH, GlobalSettings.PaperVertical.PAPER_HEIGHT), paper.Size);
 
             illustRows[1].CheckBoxTitleChecked = true;
-            Assert.Equal("TRUE", illustRows[1].IllustModel.Enable);
-            Assert.True(paper.illustItems["ILLUST2"].IsHitting(illustRows[1].IllustModel.x + 1, illustRows[1].IllustModel.y + 1));
+            IllustItemContentModel illust = illustRows[1].IllustModel;
+            Assert.Equal("TRUE", illust.Enable);
+            Assert.True(paper.illustItems["ILLUST2"].IsHitting(illust.x + 1, illust.y + 1));
+
+            // ドラッグ中は動かすたびに描き直す
+            int x = illust.x, paints = 0;
+            call(paper, "onMouseDownMethod", paper, new MouseEventArgs(MouseButtons.Left, 1, x + 1, illust.y + 1, 0));
+            paper.Paint += (sender, ev) => paints++;
+            call(paper, "onMouseMoveMethod", paper, new MouseEventArgs(MouseButtons.Left, 0, x + 21, illust.y + 1, 0));
+            Assert.Equal(x + 20, illust.x);
+            Assert.True(paints > 0);
+            call(paper, "onMouseUpMethod", paper, new MouseEventArgs(MouseButtons.Left, 1, x + 21, illust.y + 1, 0));
             illustRows[1].CheckBoxTitleChecked = false;
             Assert.Empty(paper.illustItems);
 
@@ -204,6 +238,9 @@ namespace Tests
             var rows = field<FlowLayoutPanel>(screen, "flowLayoutPanel1");
             TestDatabase.waitFor(() => rows.Controls.Count == 1);
             var panel = (MappingLayoutPanel)rows.Controls[0];
+            // 読み込みに失敗した（null の）結果では、行はそのまま
+            call(screen, "callback_Mapping", null, null);
+            Assert.Same(panel, rows.Controls[0]);
             Assert.Equal(11, panel.LayoutItems.Count);
             Assert.Equal("2", field<ComboBox>(panel, "comboBoxLayout").SelectedValue);
             Assert.NotNull(field<PictureBox>(panel, "pictureBoxLayout").Image);

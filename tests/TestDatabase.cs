@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -68,6 +69,19 @@ namespace Tests
                 dao.insertSimple(null);
                 factory.commitTransaction();
                 return model.Id;
+            }
+        }
+
+        /// <summary>値を ? に渡して SQL を１文実行し、結果の表（なければ null）を返す</summary>
+        public static DataTable query(string sql, params string[] values)
+        {
+            using (DaoFactory factory = new DaoFactory())
+            {
+                DaoEssenceAdapter essence = ((GroupDao)factory.getDao<GroupContentModel>(GlobalSettings.groupDao_)).getDaoEssence();
+                essence.setSql(sql);
+                foreach (string value in values) essence.addParam("@value", value);
+                DataSet result = (DataSet)essence.postSelect(null);
+                return result.Tables.Count == 0 ? null : result.Tables[0];
             }
         }
 

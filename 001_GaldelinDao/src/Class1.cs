@@ -157,6 +157,9 @@ namespace Galdelin.Dao.DaoEssences
         {
             sql_ = sql;
             command_.CommandText = sql;
+            // Parameters left from the previous statement would bind by position to this one's
+            // ? marks, so they are dropped with the old text.
+            command_.Parameters.Clear();
         }
 
         /// <param name="key"></param>

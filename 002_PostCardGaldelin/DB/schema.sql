@@ -23,6 +23,9 @@ create table tbllayoutitem (
     fontname text, fontsize integer, fontcolor_r integer, fontcolor_g integer, fontcolor_b integer,
     message text, imagebuff text
 );
+create table tblmappinglayout (
+    id integer, enable text, personid integer, layoutid integer
+);
 
 -- 宛名レイアウトのサンプル 10 件（IllustLayoutDao.Init_ReseiverLayoutSampleData と同じ内容）
 create temp table layoutno (i integer);

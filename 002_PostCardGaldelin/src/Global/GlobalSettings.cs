@@ -297,9 +297,10 @@ namespace PostCardGaldelin.Global
                 {
                     try
                     {
-                        // Creating a 10 pt regular font tests whether the family can be used;
-                        // families whose constructor throws ArgumentException are left out.
-                        var font = new Font(item.Name, 10f);
+                        // Creating (and disposing) a 10 pt regular font tests whether the family
+                        // can be used; families whose constructor throws ArgumentException are
+                        // left out.
+                        new Font(item.Name, 10f).Dispose();
 
                         FontNames.Add(item.Name);
 
@@ -309,6 +310,7 @@ namespace PostCardGaldelin.Global
                         continue;
                     }
                 }
+                installedFontCollection.Dispose();
 
             }
 
@@ -333,9 +335,8 @@ namespace PostCardGaldelin.Global
 
                 foreach (PaperSize size in paperSizes)
                 {
-                    // Dictionary.Add throws on a duplicate paper name; the cache then stays null
-                    // and the next call tries again.
-                    paperDic.Add(size.PaperName, size);
+                    // A paper name the driver reports twice keeps its first size.
+                    if (!paperDic.ContainsKey(size.PaperName)) paperDic.Add(size.PaperName, size);
                 }
 
                 // The cache is set only after the whole loop succeeds, so callers never receive a

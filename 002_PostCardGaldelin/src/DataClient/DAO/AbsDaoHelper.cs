@@ -108,8 +108,8 @@ namespace PostCardGaldelin.DataClient.DAO
         /// </summary>
         public void Dispose()
         {
-            // 処理の失敗時のロールバック
-            daoEssence_.rollback();
+            // 処理の失敗時のロールバック（コミット後などトランザクションがないときの例外は無視）
+            try { daoEssence_.rollback(); } catch (System.Data.Odbc.OdbcException) { }
             // コネクションを閉じる
             daoEssence_.closeConnection();
             // Dispose can run once; a second call, or a call before setDaoEssence, throws on the

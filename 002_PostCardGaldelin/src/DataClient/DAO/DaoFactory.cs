@@ -41,11 +41,11 @@ namespace PostCardGaldelin.DataClient.DAO
         }
 
         /// <summary>
-        /// トランザクションをロールバックする
+        /// トランザクションをロールバックする（DAOが先にロールバックして、開いたトランザクションがないときは何もしない）
         /// </summary>
         public void rollbackTransaction()
         {
-            essence_.rollback();
+            try { essence_.rollback(); } catch (System.Data.Odbc.OdbcException) { }
         }
 
         /// <summary>

@@ -227,9 +227,8 @@ namespace PostCardGaldelin.DataClient.DAO
                 newMsgMdl.Id                   = getFieldAsString(dr["itemId"],          "");
                 newMsgMdl.Enable               = getFieldAsString(dr["itemEnable"],      "");
                 newMsgMdl.Name                 = getFieldAsString(dr["itemName"],        "");
-                // Set to true regardless of the itemvertical column, which is selected but not
-                // read.
-                newMsgMdl.isMsgDirectVertical  = true;
+                // itemvertical holds "TRUE" for a vertical item, as Enable does.
+                newMsgMdl.isMsgDirectVertical  = getFieldAsString(dr["itemVertical"], "").Equals(true.ToString().ToUpper());
                 // int.Parse throws on an empty or non-numeric value, so a null width, height,
                 // position or colour aborts the whole load.
                 newMsgMdl.width                = int.Parse(getFieldAsString(dr["itemWidth"],       ""));
@@ -276,6 +275,43 @@ namespace PostCardGaldelin.DataClient.DAO
                 sb = new System.Text.StringBuilder();
                 sb.AppendLine(" update tbllayoutitem set ");
                 sb.AppendLine("    enable = ?, ");
+                sb.AppendLine("    itemname = ?, ");
+                sb.AppendLine("    itemtype = ?, ");
+                sb.AppendLine("    width = ?, ");
+                sb.AppendLine("    height = ?, ");
+                sb.AppendLine("    x = ?, ");
+                sb.AppendLine("    y = ?, ");
+                sb.AppendLine("    message = ?, ");
+                sb.AppendLine("    imagebuff = ? ");
+                sb.AppendLine(" where ");
+                sb.AppendLine("    id = ? ");
+                sb.AppendLine(" ; ");
+                // テーブルに対して処理を実行（UPDATE）
+                helper.setSql(sb.ToString());
+                // Added in placeholder order: the nine columns, then id.
+                if (mdl.IllustItemList != null)
+                {
+                    foreach (IllustItemContentModel iMdl in mdl.IllustItemList)
+                    {
+                        helper.addParam("@enable"           , iMdl.Enable);
+                        helper.addParam("@itemname"         , iMdl.Name);
+                        helper.addParam("@itemtype"         , IllustItemContentModel.ITEM_TYPE);
+                        helper.addParam("@width"            , iMdl.width.ToString());
+                        helper.addParam("@height"           , iMdl.height.ToString());
+                        helper.addParam("@x"                , iMdl.x.ToString());
+                        helper.addParam("@y"                , iMdl.y.ToString());
+                        helper.addParam("@message"          , "");
+                        helper.addParam("@imagebuff"        , Base64ConvertUtil.imageToBlob(iMdl.illust));
+                        helper.addParam("@id"               , iMdl.Id);
+                        helper.postUpdate(null);
+                        helper.clearAllParams();
+                    }
+                }
+
+                // アイテム一覧更新（更新）
+                sb = new System.Text.StringBuilder();
+                sb.AppendLine(" update tbllayoutitem set ");
+                sb.AppendLine("    enable = ?, ");
                 sb.AppendLine("    x = ?, ");
                 sb.AppendLine("    y = ?, ");
                 sb.AppendLine("    fontname = ?, ");
@@ -288,28 +324,6 @@ namespace PostCardGaldelin.DataClient.DAO
                 sb.AppendLine(" ; ");
                 // テーブルに対して処理を実行（UPDATE）
                 helper.setSql(sb.ToString());
-                // This loop adds ten named parameters for a statement with nine placeholders,
-                // binding from the message-item SQL set just above.
-                if (mdl.IllustItemList != null)
-                {
-                    foreach (IllustItemContentModel iMdl in mdl.IllustItemList)
-                    {
-                        helper.addParam("@id"               , iMdl.Id);
-                        helper.addParam("@enable"           , iMdl.Enable);
-                        helper.addParam("@itemname"         , iMdl.Name);
-                        helper.addParam("@itemtype"         , IllustItemContentModel.ITEM_TYPE);
-                        helper.addParam("@width"            , iMdl.width.ToString());
-                        helper.addParam("@height"           , iMdl.height.ToString());
-                        helper.addParam("@x"                , iMdl.x.ToString());
-                        helper.addParam("@y"                , iMdl.y.ToString());
-                        helper.addParam("@message"          , "");
-                        helper.addParam("@imagebuff"        , Base64ConvertUtil.imageToBlob(iMdl.illust));
-                        helper.postUpdate(null);
-                        helper.clearAllParams();
-                    }
-                }
-
-                // アイテム一覧更新（更新）
                 if (mdl.MsgItemList != null)
                 {
                                             // 　リストをUPDATE文のパラメータへセット

@@ -64,7 +64,7 @@ namespace PostCardGaldelin.DataClient.DAO
 		}
 
 		/// <summary>
-		/// 何もしないインサートをします。
+		/// 紐付けを1件インサートします。
 		/// </summary>
 		public int insertSimple(object obj)
 		{
@@ -74,41 +74,13 @@ namespace PostCardGaldelin.DataClient.DAO
 				var refModel = inModel;
 
 				StringBuilder sb = new StringBuilder();
-				sb.AppendLine(" insert into tblperson ");
+				sb.AppendLine(" insert into tblmappinglayout ");
 				sb.AppendLine("  ( ");
+				sb.AppendLine("     id, ");
 				sb.AppendLine("     enable, ");
-				sb.AppendLine("     whois, ");
-				sb.AppendLine("     groupid, ");
-				sb.AppendLine("     addressid, ");
-				sb.AppendLine("     addressdetail1, ");
-				sb.AppendLine("     addressdetail2, ");
-				sb.AppendLine("     name1, ");
-				sb.AppendLine("     name2, ");
-				sb.AppendLine("     name3, ");
-				sb.AppendLine("     name4, ");
-				sb.AppendLine("     namepost1, ");
-				sb.AppendLine("     namepost2, ");
-				sb.AppendLine("     namepost3, ");
-				sb.AppendLine("     namepost4, ");
-				sb.AppendLine("     tel, ");
-				sb.AppendLine("     memo, ");
-				sb.AppendLine("     reseiverlayoutid, ");
-				sb.AppendLine("     senderid ");
+				sb.AppendLine("     personid, ");
+				sb.AppendLine("     layoutid ");
 				sb.AppendLine("  )values( ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
-				sb.AppendLine("     ?, ");
 				sb.AppendLine("     ?, ");
 				sb.AppendLine("     ?, ");
 				sb.AppendLine("     ?, ");
@@ -117,6 +89,10 @@ namespace PostCardGaldelin.DataClient.DAO
 
 				// SQL文。
 				dao.setSql(sb.ToString());
+				dao.addParam("@id", refModel.Id);
+				dao.addParam("@enable", refModel.Enable);
+				dao.addParam("@personid", refModel.PersonModel.Id);
+				dao.addParam("@layoutid", refModel.layoutId);
 				
 				// outModelを返す。
 				return dao.postUpdate(null, false);
@@ -129,7 +105,7 @@ namespace PostCardGaldelin.DataClient.DAO
 		}
 		
 		/// <summary>
-		/// 何もしないアップデートをします。
+		/// 紐付けを1件アップデートします。
 		/// </summary>
 		public int updateSimple(object obj)
 		{
@@ -139,31 +115,20 @@ namespace PostCardGaldelin.DataClient.DAO
 				var refModel = inModel;
 
 				StringBuilder sb = new StringBuilder();
-				sb.AppendLine(" update tblperson set ");
+				sb.AppendLine(" update tblmappinglayout set ");
 				sb.AppendLine("     enable    = ?, ");
-				sb.AppendLine("     whois     = ?, ");
-				sb.AppendLine("     groupid   = ?, ");
-				sb.AppendLine("     addressid = ?, ");
-				sb.AppendLine("     addressdetail1 = ?, ");
-				sb.AppendLine("     addressdetail2 = ?, ");
-				sb.AppendLine("     name1 = ?, ");
-				sb.AppendLine("     name2 = ?, ");
-				sb.AppendLine("     name3 = ?, ");
-				sb.AppendLine("     name4 = ?, ");
-				sb.AppendLine("     namepost1 = ?, ");
-				sb.AppendLine("     namepost2 = ?, ");
-				sb.AppendLine("     namepost3 = ?, ");
-				sb.AppendLine("     namepost4 = ?, ");
-				sb.AppendLine("     tel  = ?, ");
-				sb.AppendLine("     memo = ?, ");
-				sb.AppendLine("     reseiverlayoutid = ?, ");
-				sb.AppendLine("     senderid = ? ");
+				sb.AppendLine("     personid  = ?, ");
+				sb.AppendLine("     layoutid  = ? ");
 				sb.AppendLine("  where ");
 				sb.AppendLine("     id = ? ");
 
 
 				// SQL文。
 				dao.setSql(sb.ToString());
+				dao.addParam("@enable", refModel.Enable);
+				dao.addParam("@personid", refModel.PersonModel.Id);
+				dao.addParam("@layoutid", refModel.layoutId);
+				dao.addParam("@id", refModel.Id);
 
 				// outModelを返す。
 				return dao.postUpdate(null, false);

@@ -114,9 +114,10 @@ namespace PostCardGaldelin.DataClient.Model
             }
             else
             {
-                // Image.FromFile keeps the file open until that image is disposed, and this source
-                // image is not disposed here.
-                illust_ = ReSizeImageUtil.reSizeImage(Image.FromFile(filepath_), double.Parse(multiple));
+                // Image.FromFile keeps the file open until that image is disposed, so the source is
+                // disposed once the resized copy is made.
+                using (Image source = Image.FromFile(filepath_))
+                    illust_ = ReSizeImageUtil.reSizeImage(source, double.Parse(multiple));
                 // The box follows the scaled image: a 400 by 300 file at factor 0.5 gives 200 by
                 // 150.
                 width_  = illust_.Width;
@@ -149,10 +150,12 @@ namespace PostCardGaldelin.DataClient.Model
         {
             IllustItemContentModel newMdl = new IllustItemContentModel();
 
-            // The image reference is shared with the copy, and multiple and name are not copied;
-            // the copy's multiple stays "1".
+            // The image reference is shared with the copy.
             newMdl.Id         = this.Id;
             newMdl.Enable     = this.Enable;
+            newMdl.name_      = this.name_;
+            newMdl.layoutId_  = this.layoutId_;
+            newMdl.multiple_  = this.multiple_;
             newMdl.filepath_  = this.filepath_;
             newMdl.illust_    = this.illust;
             newMdl.x_         = this.x;

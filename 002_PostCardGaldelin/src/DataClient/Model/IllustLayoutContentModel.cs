@@ -104,8 +104,7 @@ namespace PostCardGaldelin.DataClient.Model
         }
 
         /// <summary>
-        /// The copy keeps only Id, Enable, name and the two item lists; layoutType, year and
-        /// layoutVector fall back to constructor defaults (null, "0000", horizontal).
+        /// The copy gets its own item lists, each holding copies of the items.
         /// </summary>
         public override IContentModel DeepCopy()
         {
@@ -113,9 +112,12 @@ namespace PostCardGaldelin.DataClient.Model
             {
                 Id = this.Id,
                 Enable = this.Enable,
+                layoutType = this.layoutType_,
+                year = this.year_,
                 layoutName = this.layoutName_,
-                IllustItemList = this.IllustItemList,
-                MsgItemList = this.MsgItemList
+                layoutVector = this.layoutVector_,
+                IllustItemList = this.IllustItemList.ConvertAll(item => item.DeepCopy() as IllustItemContentModel),
+                MsgItemList = this.MsgItemList.ConvertAll(item => item.DeepCopy() as MsgItemContentModel)
             };
         }
     }

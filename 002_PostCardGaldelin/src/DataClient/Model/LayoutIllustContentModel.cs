@@ -87,11 +87,11 @@ namespace PostCardGaldelin.DataClient.Model
         /// </summary>
         public override IContentModel DeepCopy()
         {
-            // Copies only Id and Enable; size keeps its default "10".
             LayoutIllustContentModel newMdl = new LayoutIllustContentModel();
 
             newMdl.Id = this.Id;
             newMdl.Enable = this.Enable;
+            newMdl.size = this.multiple_;
 
             return newMdl;
         }

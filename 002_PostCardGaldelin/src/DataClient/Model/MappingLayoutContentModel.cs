@@ -82,16 +82,15 @@ namespace PostCardGaldelin.DataClient.Model
         /// <summary>
         /// ディープコピーメソッド
         /// </summary>
-        /// <remarks>確認だけど、ほんとにシャロコピーやわよ</remarks>
         public override IContentModel DeepCopy()
         {
-            // Despite the name, the person model is shared by reference rather than copied.
-            // LayoutModel and layoutId are not copied, so they start unset in the result.
             return new MappingLayoutContentModel()
             {
                 Id = this.Id,
                 Enable = this.Enable,
-                PersonModel = this.personModel_,
+                PersonModel = this.personModel_ == null ? null : this.personModel_.DeepCopy() as PersonContentModel,
+                LayoutModel = this.layoutModel_ == null ? null : this.layoutModel_.DeepCopy() as IllustLayoutContentModel,
+                layoutId = this.layoutId,
                 mappingLayoutId = this.mappingLayoutId_
             };
         }

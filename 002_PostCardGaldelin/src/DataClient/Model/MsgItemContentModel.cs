@@ -45,7 +45,7 @@ namespace PostCardGaldelin.DataClient.Model
 			height_ = 20;
 			x_ = 0;
 			y_ = 0;
-			isMsgDirectVertical_ = false;
+			isMsgDirectVertical = false;
 
 			// フォント初期化
 			font_ = new Font(fontName_, int.Parse(size_));
@@ -179,7 +179,9 @@ namespace PostCardGaldelin.DataClient.Model
 
 		private void onFontPropertyChanged()
 		{
+			Font old = font_;
 			font_ = new Font(fontName_, int.Parse(size_));
+			old.Dispose();
 		}
 		private void onStringFormatPropertyChanged()
 		{
@@ -201,14 +203,20 @@ namespace PostCardGaldelin.DataClient.Model
 		/// </summary>
 		public override IContentModel DeepCopy()
 		{
-			// The copy carries only Id, Enable, message, color and size; position, size of the
-			// box, font name and direction keep their constructor defaults.
 			var ret = new MsgItemContentModel() {
 				Id = this.Id,
 				Enable = this.Enable,
+				Name = this.Name,
+				layoutId = this.layoutId_,
+				x = this.x_,
+				y = this.y_,
+				width = this.width_,
+				height = this.height_,
 				message = this.message_,
 				FontColor = this.fontColor_,
-				size = this.size_
+				fontName = this.fontName_,
+				size = this.size_,
+				isMsgDirectVertical = this.isMsgDirectVertical_
 			};
 
 			return ret;

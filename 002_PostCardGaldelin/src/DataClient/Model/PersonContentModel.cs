@@ -319,6 +319,8 @@ namespace PostCardGaldelin.DataClient.Model {
             model.namePost4 = this.namePost4_;
             model.tel = this.tel_;
             model.memo = this.memo_;
+            model.layoutId = this.layoutId_;
+            model.images = new List<KeyValuePair<string, Image>>(this.images_);
             model.Sender = this.sender_ == null ? null : this.sender_.DeepCopy() as PersonContentModel;
             return model;
         }

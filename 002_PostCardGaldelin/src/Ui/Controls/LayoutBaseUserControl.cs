@@ -214,12 +214,12 @@ namespace PostCardGaldelin.Ui.Controls
 
             if (Width < InnerWidth)
             {
-                postCardLayoutRectangleClass.CurrentLocationX = 0;
+                postCardLayoutRectangleClass.DefaultLocationX = 0;
                 postCardLayoutRectangleClass.CurrentLocationX = 0;
             }
             else
             {
-                postCardLayoutRectangleClass.CurrentLocationX = (Width - InnerWidth) / 2;
+                postCardLayoutRectangleClass.DefaultLocationX = (Width - InnerWidth) / 2;
                 postCardLayoutRectangleClass.CurrentLocationX = (Width - InnerWidth) / 2;
             }
         }

@@ -285,6 +285,8 @@ namespace PostCardGaldelin.Ui.Controls
                 }
                 catch (Exception ex)
                 {
+                    // Nothing was saved, so the row's model gets its empty Id back.
+                    org.Id = "";
                     daoFactory.rollbackTransaction();
                     MessageBox.Show(ex.ToString());
                 }

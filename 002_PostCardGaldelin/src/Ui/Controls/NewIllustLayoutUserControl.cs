@@ -135,6 +135,7 @@ namespace PostCardGaldelin.Ui.Controls
             DialogResult res = pd.ShowDialog(this);
             if (res == DialogResult.OK || res == DialogResult.Yes)
                 pd.Document.Print();
+            pd.Dispose();
         }
 
         private void pd_PrevPage(Object sender, PrintPageEventArgs ev)
@@ -176,7 +177,8 @@ namespace PostCardGaldelin.Ui.Controls
                 bru = new SolidBrush(msgM.FontColor);
                 // Vertical messages are printed from messageMirror instead of message.
                 grp.DrawString(msgM.isMsgDirectVertical ? msgM.messageMirror : msgM.message,
-                    msgM.font, new SolidBrush(msgM.FontColor), msgM.x, msgM.y, msgM.msgFormat);
+                    msgM.font, bru, msgM.x, msgM.y, msgM.msgFormat);
+                bru.Dispose();
             }
         }
 
@@ -209,8 +211,8 @@ namespace PostCardGaldelin.Ui.Controls
                     IllustLayoutContentModel lg = new IllustLayoutContentModel();
                     lg.Enable = true.ToString().ToUpper();
                     lg.layoutType = "ILLUST_LAYOUT";
-                    // The layout is always saved as "V", whatever the orientation checkbox shows.
-                    lg.layoutVector = "V";
+                    // The orientation follows the checkbox: "V" for portrait, otherwise horizontal.
+                    lg.layoutVector = checkBoxLayoutVertical.Checked ? "V" : GlobalSettings.LAYOUT_VECTOR__HORIZONTAL;
                     // イテレート
                     foreach (IllustRectangle rec in newPaperLayer1.illustItems.Values)
                     {

@@ -56,9 +56,6 @@ namespace PostCardGaldelin.Ui.Controls
             this.dataGridView1.DataSource = sourse;
 
             dataGridView1.CellContentClick += new DataGridViewCellEventHandler(onClickedColorCell);
-            // Both click events reach the handler. A single click on a button cell may therefore
-            // open the colour dialog twice.
-            dataGridView1.CellClick += new DataGridViewCellEventHandler(onClickedColorCell);
         }
 
         private void onClickedColorCell(Object sender , DataGridViewCellEventArgs ev) {
@@ -76,6 +73,7 @@ namespace PostCardGaldelin.Ui.Controls
                 dataGridView1.CurrentCell.Style.BackColor = c;
                 dataGridView1.CurrentCell.Style.ForeColor = c;
             }
+            colorDialog.Dispose();
         }
 
         private void dataGridView1_DragEnter(object sender, DragEventArgs e)

@@ -148,13 +148,16 @@ namespace PostCardGaldelin.Ui.Controls
         /// <param name="layoutList"></param>
         private void callback_Mapping(List<PersonContentModel> personList, List<IllustLayoutContentModel> layoutList)
         {
+            // A query that failed has already shown its error and returned null; the rows are
+            // left as they are.
+            if (personList == null || layoutList == null) return;
+
             // レイアウトコンボボックスは「空欄」アイテム空にしたい
             var newModel = new IllustLayoutContentModel();
             // Id "-1" with an empty name is the blank first choice of every drop-down, meaning no
             // layout linked.
             newModel.Id = "-1";
             newModel.layoutName = string.Empty;
-            // Throws if doSearchLayout returned null after a database error, so no rows are built.
             layoutList.Insert(0, newModel);
 
             List<BaseRowPanel> mappingPanels = new List<BaseRowPanel>();
@@ -163,7 +166,7 @@ namespace PostCardGaldelin.Ui.Controls
             // コールバックでgetとsetのモデルを取得し、「紐付けレイアウト」のUIを作成する
             foreach (var personModel in personList)
             {
-                // One panel per person; a null personList throws here.
+                // One panel per person.
                 panel = new MappingLayoutPanel();
 
                 var addLayoutModels = new List<IllustLayoutContentModel>();
@@ -188,7 +191,8 @@ namespace PostCardGaldelin.Ui.Controls
             // beside new ones.
             Action layoutComboAction = new Action(() =>
             {
-                // UI作成処理
+                // UI作成処理（外した行は捨てる）
+                foreach (Control row in flowLayoutPanel1.Controls.Cast<Control>().ToList()) row.Dispose();
                 flowLayoutPanel1.Controls.Clear();
                 flowLayoutPanel1.Controls.AddRange(mappingPanels.ToArray());
             });

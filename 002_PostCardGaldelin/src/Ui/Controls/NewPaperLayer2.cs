@@ -404,6 +404,7 @@ namespace PostCardGaldelin.Ui.Controls
 
         public void forceCreateGraphics()
         {
+            this.graphics_.Dispose();
             this.graphics_ = this.CreateGraphics();
         }
 
@@ -639,6 +640,7 @@ namespace PostCardGaldelin.Ui.Controls
             this.showLocationToolTip(this.selectedItem, ev.X, ev.Y);
             // The position is not snapped with fixLocation, so items move by single pixels.
             this.selectedItem.move(x, y);
+            this.Refresh();
         }
         #endregion
 
@@ -653,6 +655,7 @@ namespace PostCardGaldelin.Ui.Controls
                 // so "no background" still yields a uniform fill that is only barely visible.
                 var backBrush = new SolidBrush((isVisibleBack) ? Color.White : Color.FromArgb(1, Color.White));
                 graphics.FillRectangle(backBrush, 0, 0, this.Width, this.Height);
+                backBrush.Dispose();
                 graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
@@ -660,8 +663,8 @@ namespace PostCardGaldelin.Ui.Controls
                 this.drawMsgLabels(graphics);
                 this.drawLayer(graphics);
             }
-            // The result is a copy of dst, and dst itself is not disposed here.
-            return new Bitmap(dst);
+            // The result is a copy of dst, and dst itself is disposed once copied.
+            using (dst) return new Bitmap(dst);
         }
 
         /// <summary>
@@ -673,6 +676,7 @@ namespace PostCardGaldelin.Ui.Controls
             {
                 components.Dispose();
             }
+            if (disposing) this.graphics_.Dispose();
             base.Dispose(disposing);
         }
 
@@ -884,8 +888,8 @@ namespace PostCardGaldelin.Ui.Controls
             this.Rect.Width = (model.illust == null) ? 100 : model.illust.Width;
             this.Rect.Height = (model.illust == null) ? 100 : model.illust.Height;
             if (model.illust != null) g.DrawImage(model.illust, model.x, model.y);
-            // A new Pen is created on every draw call.
-            g.DrawRectangle(new Pen(Brushes.Gray, 2), this.Rect);
+            // A new Pen is created, and disposed, on every draw call.
+            using (var pen = new Pen(Brushes.Gray, 2)) g.DrawRectangle(pen, this.Rect);
         }
 
         public override void draw(Graphics g)

@@ -349,7 +349,8 @@ namespace PostCardGaldelin.Ui.Controls
                     PersonDao dao = factory.getDao<PersonContentModel>(GlobalSettings.personDao_) as PersonDao;
                     // The new Id is the highest stored Id plus one, for example 41 gives "42". It
                     // is written both into the copy being saved and into the row's own model. This
-                    // runs inside the transaction, so a failed insert is rolled back.
+                    // runs inside the transaction, so a failed insert is rolled back and the row's
+                    // model gets its empty Id back.
                     model.Id = org.Id = (dao.selectLatestId() + 1).ToString();
                     dao.inModel = model;
                     dao.insertSimple(null);
@@ -359,7 +360,7 @@ namespace PostCardGaldelin.Ui.Controls
                     // shows the error instead.
                     if (callback != null) callback(model);
                 }
-                catch (Exception ex) { factory.rollbackTransaction(); MessageBox.Show(ex.ToString()); }
+                catch (Exception ex) { org.Id = ""; factory.rollbackTransaction(); MessageBox.Show(ex.ToString()); }
             }
         }
         #endregion

@@ -38,11 +38,7 @@ namespace PostCardGaldelin.Ui.Controls {
             get => imageFilePath;
             set {
                 imageFilePath = value;
-                // Both this line and the branch below read the file when it exists, so the image
-                // is loaded twice; the branch's result is the one kept. A missing file sets the
-                // size to 60 by 60.
-                Image = File.Exists(value) ? Image.FromFile(value) : null;
-                
+                // The file is read once when it exists. A missing file sets the size to 60 by 60.
                 if(File.Exists(value)){
                     image = Image.FromFile(value);
                     RectWidth  = image.Width;
@@ -146,36 +142,40 @@ namespace PostCardGaldelin.Ui.Controls {
         }
         
         public void drawOuterRect(PaintEventArgs ev){
-            ev.Graphics.DrawRectangle(new Pen(OuterSolidBrush), OuterRect);
+            using (Pen pen = new Pen(OuterSolidBrush)) ev.Graphics.DrawRectangle(pen, OuterRect);
             
             drawDirectReSizeRect(ev);
 
             // The text is clipped to a fixed 400 by 400 box starting at the item's position,
             // whatever the item's size.
-            ev.Graphics.DrawString(Message, new Font("normal", MessageFontSize), Brushes.Blue, new Rectangle(CurrentLocationX, CurrentLocationY, 400, 400), new StringFormat(MsgFormat));
+            using (Font font = new Font("normal", MessageFontSize))
+            using (StringFormat format = new StringFormat(MsgFormat))
+                ev.Graphics.DrawString(Message, font, Brushes.Blue, new Rectangle(CurrentLocationX, CurrentLocationY, 400, 400), format);
         }
         
         public void drawUnionRect(PaintEventArgs ev){
             ev.Graphics.FillRectangle(InnerSolidBrush, CurrentLocationX, CurrentLocationY, RectWidth, RectHeight);
             if(this.Image != null){
                 ev.Graphics.DrawImage(this.Image, CurrentLocationX, CurrentLocationY);
-                ev.Graphics.DrawRectangle(new Pen(OuterSolidBrush), OuterRect);
+                using (Pen pen = new Pen(OuterSolidBrush)) ev.Graphics.DrawRectangle(pen, OuterRect);
             } else {
-                ev.Graphics.DrawRectangle(new Pen(OuterSolidBrush), OuterRect);
+                using (Pen pen = new Pen(OuterSolidBrush)) ev.Graphics.DrawRectangle(pen, OuterRect);
             }
             
             if(string.IsNullOrEmpty(this.Message)) return;
             
             // Each line is drawn 13 pixels to the right of the previous one, so line 0 is at X and
             // line 2 is at X+26. The spacing does not change with MessageFontSize.
+            using (Font font = new Font("normal", MessageFontSize))
+            using (StringFormat format = new StringFormat(MsgFormat))
             if(MsgVector.Equals(PostCardLabelItemUnit.MSGVECTOR_V)){
                 isNextLine = 0;
                 foreach(string tmp in MessageList){
-                    ev.Graphics.DrawString(tmp, new Font("normal", MessageFontSize), Brushes.Blue, new Rectangle(CurrentLocationX+13*isNextLine, CurrentLocationY, 400, 400), new StringFormat(MsgFormat));
+                    ev.Graphics.DrawString(tmp, font, Brushes.Blue, new Rectangle(CurrentLocationX+13*isNextLine, CurrentLocationY, 400, 400), format);
                     isNextLine++;
                 }
             } else {
-                ev.Graphics.DrawString(this.Message, new Font("normal", MessageFontSize), Brushes.Blue, new Rectangle(CurrentLocationX, CurrentLocationY, 400, 400), new StringFormat(MsgFormat));
+                ev.Graphics.DrawString(this.Message, font, Brushes.Blue, new Rectangle(CurrentLocationX, CurrentLocationY, 400, 400), format);
             }
         }
 

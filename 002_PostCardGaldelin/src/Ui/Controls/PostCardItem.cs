@@ -145,7 +145,7 @@ namespace PostCardGaldelin.Ui.Controls
 			get { return fontSize; }
 			// Setting the size rebuilds the font with the current family name, which is null until
 			// FontFamilyName is set.
-			set { fontSize = value; messageFont = new Font(fontFamilyName, fontSize); }
+			set { fontSize = value; Font old = messageFont; messageFont = new Font(fontFamilyName, fontSize); old.Dispose(); }
 		}
 
 		private Color fontColor = Color.Black;
@@ -153,7 +153,7 @@ namespace PostCardGaldelin.Ui.Controls
 		public Color FontColor
 		{
 			get { return fontColor; }
-			set { fontColor = value; messageBrush = new SolidBrush(fontColor); }
+			set { fontColor = value; messageBrush.Color = fontColor; }
 		}
 
 		/// <remarks>フォント名を取得、セットします。</remarks>
@@ -161,7 +161,7 @@ namespace PostCardGaldelin.Ui.Controls
 		public string FontFamilyName
 		{
 			get { return fontFamilyName; }
-			set { fontFamilyName = value; messageFont = new Font(fontFamilyName, fontSize); }
+			set { fontFamilyName = value; Font old = messageFont; messageFont = new Font(fontFamilyName, fontSize); old.Dispose(); }
 		}
 
 		private string messageVector = "H";		/// <remarks>メッセージが縦か横かを返します。</remarks> 
@@ -265,16 +265,14 @@ namespace PostCardGaldelin.Ui.Controls
 				int messageWidthBasePos = TextRenderer.MeasureText(MessageList[0].ToString(), messageFont).Height;
 				foreach (string msg in MessageList)
 				{
-					// Each call passes a copy of the StringFormat, so the shared format object is
-					// not changed.
-					ev.Graphics.DrawString(msg, messageFont, messageBrush, new Rectangle(CurrentLocationX + (-(messageWidthBasePos * isNextLine)), CurrentLocationY, 400, 400), new StringFormat(messageStrFormat));
+					ev.Graphics.DrawString(msg, messageFont, messageBrush, new Rectangle(CurrentLocationX + (-(messageWidthBasePos * isNextLine)), CurrentLocationY, 400, 400), messageStrFormat);
 					isNextLine++;
 				}
 				isNextLine = 0;
 			}
 			else
 			{
-				ev.Graphics.DrawString(Message, messageFont, messageBrush, new Rectangle(CurrentLocationX, CurrentLocationY, 400, 400), new StringFormat(messageStrFormat));
+				ev.Graphics.DrawString(Message, messageFont, messageBrush, new Rectangle(CurrentLocationX, CurrentLocationY, 400, 400), messageStrFormat);
 			}
 		}
 

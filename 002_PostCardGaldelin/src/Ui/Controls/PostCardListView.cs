@@ -109,10 +109,12 @@ namespace PostCardGaldelin.Ui.Controls
         private void callback(Object outputList) {
 
             // The map is rebuilt on every search, so layouts that were dropped disappear. This
-            // runs before the UI switch, on the calling thread.
-            this.layouts = new Dictionary<string, IllustLayoutContentModel>();
+            // runs before the UI switch, on the calling thread, so it is filled aside and then
+            // swapped in whole; a lookup sees either the old map or the new one.
+            var map = new Dictionary<string, IllustLayoutContentModel>();
             foreach (var ap in ((outputList as List<IllustLayoutContentModel>)))
-                this.layouts.Add(ap.layoutName, ap);
+                map.Add(ap.layoutName, ap);
+            this.layouts = map;
 
             // The ListView must be touched on its own thread, which is why this runs through
             // Invoke below.
@@ -120,6 +122,7 @@ namespace PostCardGaldelin.Ui.Controls
                 if (this.listViewLayout.Items != null)
                     this.listViewLayout.Items.Clear();
                 //ListViewのアイコン更新まで必要があったので。
+                if (this.listViewLayout.LargeImageList != null) this.listViewLayout.LargeImageList.Dispose();
                 this.listViewLayout.LargeImageList= null;
 
                 // The thumbnails use 40% of the vertical paper size, and the cast truncates. For

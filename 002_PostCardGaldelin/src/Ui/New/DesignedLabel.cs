@@ -68,6 +68,7 @@ namespace PostCardGaldelin.Ui.New
 
 		private void setBackColor()
 		{
+			if (brushBack_ != null) brushBack_.Dispose();
 			// Alpha 150 keeps the fill partly see-through over the Azure background.
 			brushBack_ = backColor_ == BackColorTypes.LightBlue ? new SolidBrush(Color.FromArgb(150, Color.LightBlue)) :
 						 backColor_ == BackColorTypes.YellowGreen ? new SolidBrush(Color.FromArgb(150, Color.YellowGreen)) :
@@ -79,8 +80,10 @@ namespace PostCardGaldelin.Ui.New
 		/// </summary>
 		private void draw(object sender, PaintEventArgs ev)
 		{
-			// The hover shape is drawn in light green, and otherwise the shape uses the chosen
+			// The background is cleared first, so the translucent shape is not laid over the last
+			// one. The hover shape is drawn in light green, and otherwise the shape uses the chosen
 			// back color brush.
+			graphics.Clear(this.BackColor);
 			if (isMouseOn_)
 				degign1.draw(graphics, Brushes.LightGreen);
 			else
@@ -113,6 +116,12 @@ namespace PostCardGaldelin.Ui.New
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				graphics.Dispose();
+				textFont_.Dispose();
+				brushBack_.Dispose();
 			}
 			base.Dispose(disposing);
 		}

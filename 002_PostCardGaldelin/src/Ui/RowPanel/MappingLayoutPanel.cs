@@ -59,6 +59,8 @@ namespace PostCardGaldelin.Ui.RowPanel
 
             labelInfo.MouseEnter += new EventHandler(InfoLabel_MouseEnterEvent);
             labelInfo.MouseLeave += new EventHandler(InfoLabel_MouseLeaveEvent);
+            // settingDisplay may already have attached it before Load, so detach first.
+            comboBoxLayout.SelectedValueChanged -= new EventHandler(onLayoutChanged);
             comboBoxLayout.SelectedValueChanged += new EventHandler(onLayoutChanged);
         }
 
@@ -259,6 +261,7 @@ namespace PostCardGaldelin.Ui.RowPanel
             layeredPictureBox.DrawType = NewPaperLayer2.DrawTypes.RESEIVER_LAYOUT;
             // 線をつける指示
             Image img = layeredPictureBox.saveImage(true);
+            if (pictureBoxLayout.Image != null) pictureBoxLayout.Image.Dispose();
             pictureBoxLayout.Image = img;
             pictureBoxLayout.SizeMode = PictureBoxSizeMode.Zoom;
         }
@@ -335,11 +338,12 @@ namespace PostCardGaldelin.Ui.RowPanel
                 ev.Graphics.DrawString(
                     item.isMsgDirectVertical ? item.messageMirror : item.message,
                     item.font,
-                    new SolidBrush(item.FontColor),
+                    lineBrush,
                     item.x,
                     item.y,
                     item.msgFormat
                 );
+                lineBrush.Dispose();
             }
 
             // One layout is printed as a single page.

@@ -70,6 +70,7 @@ namespace PostCardGaldelin.Ui.RowPanel
                 // The dialog is modal and owned by this panel. The handler above can fire several
                 // times before the dialog closes, and each time asks again.
                 frame.ShowDialog(this);
+                frame.Dispose();
             };
 
             #region スキン系の見かけ形状
@@ -112,10 +113,12 @@ namespace PostCardGaldelin.Ui.RowPanel
         {
             GroupContentModel param = new GroupContentModel();
             // The list is refetched from the database on every drop-down, so groups added
-            // elsewhere appear. The current model's group is reselected each time.
+            // elsewhere appear. The group chosen in the combo stays chosen.
             param.Enable = bool.TrueString.ToUpper();
 
+            object selected = comboBoxGroup.SelectedValue;
             doSearchGroup(param, settingComboboxGroup);
+            if (selected != null) comboBoxGroup.SelectedValue = selected;
         }
 
         private void doSearchGroup(GroupContentModel param, Action<List<GroupContentModel>> callback)

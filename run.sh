@@ -26,11 +26,11 @@ test)
     ;;
 start)
     install
-    dotnet build 002_PostCardGaldelin/PostCardGaldelin.csproj
+    dotnet build PostCardGaldelin/PostCardGaldelin.csproj
     # 印刷は CUPS へ。プリンタのない機械では cups-pdf の PDF プリンタが代わりになる（~/PDF に出る）
     pgrep -x cupsd >/dev/null || /usr/sbin/cupsd
     lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E && lpadmin -d PDF; }
-    cd 002_PostCardGaldelin
+    cd PostCardGaldelin
     [ -f DB/POSTCARD_GALDELIN.DB ] || sqlite3 DB/POSTCARD_GALDELIN.DB < DB/schema.sql
     # 入力メソッドのない X では Mono の XIM がキー入力で落ちるので使わない
     export MONO_WINFORMS_XIM_STYLE=disabled

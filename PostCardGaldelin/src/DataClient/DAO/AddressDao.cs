@@ -29,12 +29,12 @@ namespace PostCardGaldelin.DataClient.DAO {
             essenceAdapter.setSql(
                 " select ifnull(max(id), 0) as id " +
                 "from tbladdress where id is not null");
-            DataTable tableOfq = ((DataSet)essenceAdapter.postSelect(null, false)).Tables[0];
-            int outInt = 0;
-            foreach (DataRow dr in tableOfq.Rows) {
-                outInt = int.Parse(getFieldAsString(dr["id"], ""));
+            DataTable table = ((DataSet)essenceAdapter.postSelect(null, false)).Tables[0];
+            int latestId = 0;
+            foreach (DataRow dr in table.Rows) {
+                latestId = int.Parse(getFieldAsString(dr["id"], ""));
             }
-            return outInt;
+            return latestId;
         }
 
         /**

@@ -39,13 +39,13 @@ namespace PostCardGaldelin.DataClient.DAO {
             essenceAdapter.setSql(
                 " select ifnull(max(id), 0) as id " +
                 "from tblgroup where id is not null");
-            DataTable tableOfq = ((DataSet)essenceAdapter.postSelect(null, false)).Tables[0];
-            int outInt = 0;
-            // The aggregate query yields one row, so the loop sets outInt once.
-            foreach (DataRow dr in tableOfq.Rows) {
-                outInt = int.Parse(getFieldAsString(dr["id"], ""));
+            DataTable table = ((DataSet)essenceAdapter.postSelect(null, false)).Tables[0];
+            int latestId = 0;
+            // The aggregate query yields one row, so the loop sets latestId once.
+            foreach (DataRow dr in table.Rows) {
+                latestId = int.Parse(getFieldAsString(dr["id"], ""));
             }
-            return outInt;
+            return latestId;
         }
 
         /**
@@ -100,11 +100,11 @@ namespace PostCardGaldelin.DataClient.DAO {
                     essenceAdapter.addParam("@enable", model.Enable.ToUpper());
                 if (!string.IsNullOrEmpty(model.group))
                     essenceAdapter.addParam("@groupname", model.group);
-                DataTable tableOf2 = ((DataSet)essenceAdapter.postSelect(null, false)).Tables[0];
+                DataTable table = ((DataSet)essenceAdapter.postSelect(null, false)).Tables[0];
                 // A new list is built on every call, so rows from an earlier select are not kept.
                 outModelList = new List<GroupContentModel>();
                 GroupContentModel outModel;
-                foreach (DataRow dr in tableOf2.Rows) {
+                foreach (DataRow dr in table.Rows) {
                     outModel = new GroupContentModel();
                     outModelList.Add(outModel);
                     outModel.Id = getFieldAsString(dr["id"], "");

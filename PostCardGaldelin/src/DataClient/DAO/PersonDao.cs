@@ -45,15 +45,15 @@ namespace PostCardGaldelin.DataClient.DAO
 
             DataTable dataTable = ((DataSet)dao.postSelect()).Tables[0];
 
-            int count = 0;
+            int latestId = 0;
             // The aggregate yields exactly one row, so this loop reads that single value.
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 // int.Parse throws if the stored id is not integer text.
-                count = int.Parse(getFieldAsString(dataRow["id"], ""));
+                latestId = int.Parse(getFieldAsString(dataRow["id"], ""));
             }
 
-            return count;
+            return latestId;
         }
 
 

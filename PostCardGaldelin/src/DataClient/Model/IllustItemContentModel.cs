@@ -98,10 +98,10 @@ namespace PostCardGaldelin.DataClient.Model
         /// </summary>
         public void onIllustPropertyChanged()
         {
-            double multipleInt;
+            double multipleValue;
             // Non-numeric text falls back to "1", and exactly "0" also becomes "1"; other values
             // such as "0.0" or negatives are kept.
-            if (!double.TryParse(multiple_, out multipleInt)) multiple_ = "1";
+            if (!double.TryParse(multiple_, out multipleValue)) multiple_ = "1";
             else multiple_ = multiple_.Equals("0") ? "1" : multiple_;
 
             // A missing or empty path clears the image and resets the box to the 200 by 200

@@ -374,7 +374,7 @@ namespace PostCardGaldelin.DataClient.DAO
 
                 mdl.Id                  = i.ToString();
                 mdl.Enable              = true.ToString().ToUpper();
-                mdl.layoutType          = "RESEIVER_LAYOUT";
+                mdl.layoutType          = IllustLayoutContentModel.LAYOUT_TYPE_RESEIVER;
                 mdl.year                = "0000";
                 mdl.layoutName          = "宛名レイアウト[" + i.ToString() + "]";
                 mdl.layoutVector        = "V";

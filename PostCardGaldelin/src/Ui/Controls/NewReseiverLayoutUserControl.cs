@@ -626,7 +626,7 @@ namespace PostCardGaldelin.Ui.Controls
                     // with year "0000".
                     dao.inModel.year = "0000";
                     dao.inModel.Enable = true.ToString().ToUpper();
-                    dao.inModel.layoutType = "RESEIVER_LAYOUT";
+                    dao.inModel.layoutType = IllustLayoutContentModel.LAYOUT_TYPE_RESEIVER;
                     dao.inModel.layoutVector = "V";
 
                     // Every rectangle on the card is saved, including disabled ones. Their Enable

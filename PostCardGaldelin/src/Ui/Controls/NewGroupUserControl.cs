@@ -60,10 +60,10 @@ namespace PostCardGaldelin.Ui.Controls
                 GroupContentModel mdl = panel.Model as GroupContentModel;
                 // Matching is a case-sensitive substring test on the group name; an empty query
                 // shows every row.
-                bool workCont = queryword.Equals("") || (ValueUtil.tryGetString(mdl.group, "").IndexOf(queryword) >= 0);
+                bool isGroup = queryword.Equals("") || (ValueUtil.tryGetString(mdl.group, "").IndexOf(queryword) >= 0);
                 // The insert row has an empty Id and always stays visible, so a new group can be
                 // added whatever the search text.
-                panel.Visible = mdl.Id.Equals("") ? true : workCont;
+                panel.Visible = mdl.Id.Equals("") ? true : isGroup;
             }
         }
 

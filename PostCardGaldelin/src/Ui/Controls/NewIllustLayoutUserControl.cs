@@ -65,19 +65,19 @@ namespace PostCardGaldelin.Ui.Controls
             lg.CheckBoxTitleText = title;
             lg.OnTitleCheckChangedEvent += (sender, ev) =>
             {
-                LayoutIllustItemRow laL = sender as LayoutIllustItemRow;
-                if (laL.CheckBoxTitleChecked)
+                LayoutIllustItemRow row = sender as LayoutIllustItemRow;
+                if (row.CheckBoxTitleChecked)
                 {
                     // Clamp the stored position into the paper before adding, so an item never
                     // starts outside the card; the minus 10 leaves at least ten pixels of it on
                     // the paper.
-                    laL.IllustModel.x = Math.Min(Math.Max(laL.IllustModel.x, 0), (newPaperLayer1.Width - 10));
-                    laL.IllustModel.y = Math.Min(Math.Max(laL.IllustModel.y, 0), (newPaperLayer1.Height - 10));
-                    newPaperLayer1.addIllustItem(laL.IllustModel.Name, laL.IllustModel);
+                    row.IllustModel.x = Math.Min(Math.Max(row.IllustModel.x, 0), (newPaperLayer1.Width - 10));
+                    row.IllustModel.y = Math.Min(Math.Max(row.IllustModel.y, 0), (newPaperLayer1.Height - 10));
+                    newPaperLayer1.addIllustItem(row.IllustModel.Name, row.IllustModel);
                 }
                 else
                 {
-                    newPaperLayer1.removeIllustItem(laL.IllustModel.Name);
+                    newPaperLayer1.removeIllustItem(row.IllustModel.Name);
                 }
                 newPaperLayer1.forceRefreshLayoutMethod();
             };
@@ -98,18 +98,18 @@ namespace PostCardGaldelin.Ui.Controls
             lg.CheckBoxTitleText = title;
             lg.OnTitleCheckChangedEvent += (sender, ev) =>
             {
-                LayoutMsgItemRow laL = sender as LayoutMsgItemRow;
-                if (laL.IsChecked)
+                LayoutMsgItemRow row = sender as LayoutMsgItemRow;
+                if (row.IsChecked)
                 {
-                    laL.MsgModel.x = Math.Min(Math.Max(laL.MsgModel.x, 0), (newPaperLayer1.Width - 10));
-                    laL.MsgModel.y = Math.Min(Math.Max(laL.MsgModel.y, 0), (newPaperLayer1.Height - 10));
+                    row.MsgModel.x = Math.Min(Math.Max(row.MsgModel.x, 0), (newPaperLayer1.Width - 10));
+                    row.MsgModel.y = Math.Min(Math.Max(row.MsgModel.y, 0), (newPaperLayer1.Height - 10));
                     // Messages are added with a MediumOrchid color, while illustrations pass no
                     // color.
-                    newPaperLayer1.addMsgItem(laL.MsgModel.Name, laL.MsgModel, Color.MediumOrchid);
+                    newPaperLayer1.addMsgItem(row.MsgModel.Name, row.MsgModel, Color.MediumOrchid);
                 }
                 else
                 {
-                    newPaperLayer1.removeMsgItem(laL.MsgModel.Name);
+                    newPaperLayer1.removeMsgItem(row.MsgModel.Name);
                 }
                 newPaperLayer1.forceRefreshLayoutMethod();
             };
@@ -206,11 +206,11 @@ namespace PostCardGaldelin.Ui.Controls
                 daoFactory.beginTransaction();
                 try
                 {
-                    IllustLayoutDao daoIllLayout = (IllustLayoutDao)(object)daoFactory.getDao<LayoutIllustContentModel>(GlobalSettings.illLayoutDao_);
+                    IllustLayoutDao daoIllLayout = (IllustLayoutDao)daoFactory.getDao<LayoutIllustContentModel>(GlobalSettings.illLayoutDao_);
 
                     IllustLayoutContentModel lg = new IllustLayoutContentModel();
                     lg.Enable = true.ToString().ToUpper();
-                    lg.layoutType = "ILLUST_LAYOUT";
+                    lg.layoutType = IllustLayoutContentModel.LAYOUT_TYPE_ILLUST;
                     // The orientation follows the checkbox: "V" for portrait, otherwise horizontal.
                     lg.layoutVector = checkBoxLayoutVertical.Checked ? "V" : GlobalSettings.LAYOUT_VECTOR__HORIZONTAL;
                     // イテレート

@@ -172,13 +172,10 @@ namespace PostCardGaldelin.Ui.Controls
                 var addLayoutModels = new List<IllustLayoutContentModel>();
                 foreach (var layoutModel in layoutList)
                 {
-                    var addModel = new IllustLayoutContentModel();
                     // Each panel gets its own list, but the list holds the same layout instances
                     // shared by all panels, not copies.
-                    addModel = layoutModel;
-
                     // コンボボックスの中身に表示したいもの
-                    addLayoutModels.Add(addModel);
+                    addLayoutModels.Add(layoutModel);
                 }
 
                 // ビューモデルをUIc# にコピーする

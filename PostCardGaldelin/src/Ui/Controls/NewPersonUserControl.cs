@@ -259,10 +259,10 @@ namespace PostCardGaldelin.Ui.Controls
         {
             InfoRowPanel2 row = sender as InfoRowPanel2;
             // The edit panel attached in createRowPanel is assumed to be a PersonFloatRowPanel.
-            PersonFloatRowPanel float0 = row.EditPanel as PersonFloatRowPanel;
+            PersonFloatRowPanel editPanel = row.EditPanel as PersonFloatRowPanel;
 
             //値のセット
-            float0.Model = row.Model;
+            editPanel.Model = row.Model;
         }
 
 
@@ -276,10 +276,9 @@ namespace PostCardGaldelin.Ui.Controls
         {
             InfoRowPanel2 row = sender as InfoRowPanel2;
             // MargedModel is the edit panel's view of the row after the user's changes.
-            PersonContentModel temp = (row.EditPanel as PersonFloatRowPanel).MargedModel as PersonContentModel;
             // The checks and the save below work on this copy, not on the model held by the edit
             // panel.
-            PersonContentModel edit = temp.DeepCopy() as PersonContentModel ;
+            PersonContentModel edit = (row.EditPanel as PersonFloatRowPanel).MargedModel.DeepCopy() as PersonContentModel ;
 
             //データ内容チェック
             List<AbsoluteDataResult> list = edit.IsAbsoluteData();

@@ -164,7 +164,7 @@ namespace PostCardGaldelin.Ui.Controls
 			set { fontFamilyName = value; Font old = messageFont; messageFont = new Font(fontFamilyName, fontSize); old.Dispose(); }
 		}
 
-		private string messageVector = "H";		/// <remarks>メッセージが縦か横かを返します。</remarks> 
+		private string messageVector = MSGVECTOR_H;		/// <remarks>メッセージが縦か横かを返します。</remarks> 
 		public string MessageVector
 		{
 			get { return messageVector; }
@@ -262,7 +262,7 @@ namespace PostCardGaldelin.Ui.Controls
 				isNextLine = 0;
 				// The height of the first line is used as the column step, and each later line
 				// moves left by that much. With a step of 15, lines sit at x, x-15 and x-30.
-				int messageWidthBasePos = TextRenderer.MeasureText(MessageList[0].ToString(), messageFont).Height;
+				int messageWidthBasePos = TextRenderer.MeasureText(MessageList[0], messageFont).Height;
 				foreach (string msg in MessageList)
 				{
 					ev.Graphics.DrawString(msg, messageFont, messageBrush, new Rectangle(CurrentLocationX + (-(messageWidthBasePos * isNextLine)), CurrentLocationY, 400, 400), messageStrFormat);
